@@ -1,0 +1,1 @@
+public enum ButtonType{pause,resume,exit,restart,sumRestart,sumExit};
