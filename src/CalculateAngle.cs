@@ -15,7 +15,7 @@ public class CalculateAngle : MonoBehaviour {
 		
 		float opposite = to.y - temp.y;
 		
-		float near = temp.x - form.x;
+		float near = Mathf.Abs(temp.x - form.x);
 		
 		float degree = opposite / near;
 		return RadToDegree(Mathf.Atan(degree));

@@ -23,33 +23,33 @@ public class RankInfo
         }
         else if (distance < LEVEL_1)
         {
-            // Integer division: 500 gives (1000 - 500) / 1000 = 0, so 10 + 10 * 1 = 20.
-            return 10 + 10 * (1 - (LEVEL_1 - distance) / (LEVEL_1 - LEVEL_0));
+            // 500 gives 10 + 10 * 0.5 = 15.
+            return (int)(10 + 10 * (1 - (LEVEL_1 - distance) / (float)(LEVEL_1 - LEVEL_0)));
         }
         else if (distance < LEVEL_2)
         {
-            // Exactly 1000 gives 1000 / 1000 = 1, so 20; 1500 gives 30.
-            return 20 + 10 * (1 - (LEVEL_2 - distance) / (LEVEL_2 - LEVEL_1));
+            // Exactly 1000 gives 20; 1500 gives 25.
+            return (int)(20 + 10 * (1 - (LEVEL_2 - distance) / (float)(LEVEL_2 - LEVEL_1)));
         }
         else if (distance < LEVEL_3)
         {
-            return 30 + 20 * (1 - (LEVEL_3 - distance) / (LEVEL_3 - LEVEL_2));
+            return (int)(30 + 20 * (1 - (LEVEL_3 - distance) / (float)(LEVEL_3 - LEVEL_2)));
         }
         else if (distance < LEVEL_4)
         {
-            return 50 + 20 * (1 - (LEVEL_4 - distance) / (LEVEL_4 - LEVEL_3));
+            return (int)(50 + 20 * (1 - (LEVEL_4 - distance) / (float)(LEVEL_4 - LEVEL_3)));
         }
         else if (distance < LEVEL_5)
         {
-            return 70 + 10 * (1 - (LEVEL_5 - distance) / (LEVEL_5 - LEVEL_4));
+            return (int)(70 + 10 * (1 - (LEVEL_5 - distance) / (float)(LEVEL_5 - LEVEL_4)));
         }
         else if (distance < LEVEL_6)
         {
-            return 80 + 10 * (1 - (LEVEL_6 - distance) / (LEVEL_6 - LEVEL_5));
+            return (int)(80 + 10 * (1 - (LEVEL_6 - distance) / (float)(LEVEL_6 - LEVEL_5)));
         }
         else if (distance < LEVEL_7)
         {
-            return 90 + 10 * (1 - (LEVEL_7 - distance) / (LEVEL_7 - LEVEL_6));
+            return (int)(90 + 10 * (1 - (LEVEL_7 - distance) / (float)(LEVEL_7 - LEVEL_6)));
         }
         // From 100000 upward the result is fixed at 99.
         return 99;
@@ -63,32 +63,32 @@ public class RankInfo
         }
         else if (distance < LEVEL_1)
         {
-            // Same integer division: 500 gives 625472 - 500000 = 125472.
-            return 625472 - 500000 * (1 - (LEVEL_1 - distance) / (LEVEL_1 - LEVEL_0));
+            // 500 gives 625472 - 500000 * 0.5 = 375472.
+            return (int)(625472 - 500000 * (1 - (LEVEL_1 - distance) / (float)(LEVEL_1 - LEVEL_0)));
         }
         else if (distance < LEVEL_2)
         {
-            return 125470 - 80000 * (1 - (LEVEL_2 - distance) / (LEVEL_2 - LEVEL_1));
+            return (int)(125470 - 80000 * (1 - (LEVEL_2 - distance) / (float)(LEVEL_2 - LEVEL_1)));
         }
         else if (distance < LEVEL_3)
         {
-            return 45440 - 30000 * (1 - (LEVEL_3 - distance) / (LEVEL_3 - LEVEL_2));
+            return (int)(45440 - 30000 * (1 - (LEVEL_3 - distance) / (float)(LEVEL_3 - LEVEL_2)));
         }
         else if (distance < LEVEL_4)
         {
-            return 13437 - 6000 * (1 - (LEVEL_4 - distance) / (LEVEL_4 - LEVEL_3));
+            return (int)(13437 - 6000 * (1 - (LEVEL_4 - distance) / (float)(LEVEL_4 - LEVEL_3)));
         }
         else if (distance < LEVEL_5)
         {
-            return 7100 - 4000 * (1 - (LEVEL_5 - distance) / (LEVEL_5 - LEVEL_4));
+            return (int)(7100 - 4000 * (1 - (LEVEL_5 - distance) / (float)(LEVEL_5 - LEVEL_4)));
         }
         else if (distance < LEVEL_6)
         {
-            return 3034 - 2400 * (1 - (LEVEL_6 - distance) / (LEVEL_6 - LEVEL_5));
+            return (int)(3034 - 2400 * (1 - (LEVEL_6 - distance) / (float)(LEVEL_6 - LEVEL_5)));
         }
         else if (distance < LEVEL_7)
         {
-            return 518 + 10 * (1 - (LEVEL_7 - distance) / (LEVEL_7 - LEVEL_6));
+            return (int)(518 + 10 * (1 - (LEVEL_7 - distance) / (float)(LEVEL_7 - LEVEL_6)));
         }
         // From 100000 upward the position is fixed at 1.
         return 1;

@@ -9,4 +9,12 @@ public class SettingMaterial : MonoBehaviour {
     public float distance = 100;
     public Vector4 offset = new Vector4(0,0,0,0);
     public Material[] materials;
+
+    void Update() {
+        foreach (Material material in materials) {
+            material.SetFloat("_Brightness", brightness);
+            material.SetFloat("_Distance", distance);
+            material.SetVector("_Offset", offset);
+        }
+    }
 }
