@@ -10,6 +10,7 @@ public class RulesTests : GameTest {
 		Assert.Equal(new Rect(462,334,100,100),calOnGUI.SetGUI(1024,768,200));
 		Assert.Equal(new Rect(462,359,100,50),calOnGUI.SetGUI(1024,768,200,100,1024f,768f));
 		Screen.width=2048;
+		Assert.Equal(new Rect(0,0,200,200),calOnGUI.SetGUI(100,100,200));
 		Assert.Equal(new Rect(0,0,100,100),calOnGUI.SetGUI(100,100,200,true));
 		Assert.Equal(new Vector2(1f,0.5f),calOnGUI.GetFactor());
 	}
