@@ -64,7 +64,8 @@ public static class Program {
 		Environment.Exit(2);
 	}
 
-	static T find<T>() where T : Component {
+	/// <summary>The first live component of that type in the scene, or null.</summary>
+	public static T find<T>() where T : Component {
 		return Engine.objects().Select(gameObject=>gameObject.GetComponent<T>()).FirstOrDefault(component=>component!=null);
 	}
 

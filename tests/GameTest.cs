@@ -55,7 +55,7 @@ public class GameTest {
 	}
 
 	protected static T find<T>() where T : Component {
-		return Engine.objects().Select(gameObject=>gameObject.GetComponent<T>()).FirstOrDefault(component=>component!=null);
+		return Program.find<T>();
 	}
 
 	protected static List<string> calls(){
