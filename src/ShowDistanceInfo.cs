@@ -15,13 +15,12 @@ public class ShowDistanceInfo : MonoBehaviour {
 	
 	}
 	
-	/// <summary>
-	/// OnGUI can run several times a frame, so this 5-second timer runs out sooner than 5 real
-	/// seconds.
-	/// </summary>
-	void OnGUI () {
+	// OnGUI can run several times a frame, so the 5-second timer counts in Update.
+	void Update () {
 		deltaTime+=Time.deltaTime;
-		
+	}
+	
+	void OnGUI () {
 		if(deltaTime>5f){
 			Destroy(gameObject);
 		}

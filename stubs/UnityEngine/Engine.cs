@@ -60,17 +60,20 @@ namespace UnityEngine
 
 		/// <summary>
 		/// One frame of 1 / Application.targetFrameRate seconds (30 frames a second when unset), with
-		/// an optional click at a GUI point: Start where not yet sent, then Update, OnGUI and
+		/// an optional click at a GUI point: Start where not yet sent, then Update, OnGUI twice (an
+		/// event pass, which takes the click, then a repaint pass, whose drawing is kept) and
 		/// OnDrawGizmos on each active object. Destroyed objects and a requested level are dealt
 		/// with at the end.
 		/// </summary>
 		public static void Frame(Vector2? click)
 		{
 			Time.deltaTime = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 30);
-			GUI.drawn.Clear();
 			GUI.click = click;
 			Gizmos.drawn.Clear();
-			foreach (string message in new string[] { "Start", "Update", "OnGUI", "OnDrawGizmos" }) {
+			foreach (string message in new string[] { "Start", "Update", "OnGUI", "OnGUI", "OnDrawGizmos" }) {
+				if (message == "OnGUI") {
+					GUI.drawn.Clear();
+				}
 				foreach (GameObject gameObject in scene.ToArray()) {
 					foreach (Component component in gameObject.components.ToArray()) {
 						if (gameObject.destroyed || !gameObject.activeSelf || component.started != (message != "Start")) {
