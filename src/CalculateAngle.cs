@@ -3,25 +3,20 @@ using UnityEngine;
 public class CalculateAngle : MonoBehaviour {
 
 	/// <summary>
-	/// Angle of the line from form to to against the horizontal, in degrees between -90 and 90.
+	/// Angle of the line between the two points against the horizontal, in degrees between -90 and 90.
 	/// Left and right give the same result.
 	/// </summary>
-	public static float GetAngle(Vector3 form,Vector3 to)
+	public static float GetAngle(Vector3 from,Vector3 to)
 	{
-		Vector3 temp = Vector3.zero;
+		float opposite = to.y - from.y;
 		
-		temp.x = to.x;
-		temp.y = form.y;
+		float near = Mathf.Abs(to.x - from.x);
 		
-		float opposite = to.y - temp.y;
-		
-		float near = Mathf.Abs(temp.x - form.x);
-		
-		float degree = opposite / near;
-		return RadToDegree(Mathf.Atan(degree));
+		float tangent = opposite / near;
+		return RadToDegree(Mathf.Atan(tangent));
 	}
-	public static float RadToDegree(float radius)
+	public static float RadToDegree(float radian)
 	{
-		return (radius * 180 / Mathf.PI);
+		return (radian * 180 / Mathf.PI);
 	}
 }
