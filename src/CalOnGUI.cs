@@ -20,19 +20,18 @@ public class CalOnGUI : MonoBehaviour {
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _size)
 	{
-		Vector2 factor = SetFactor();
-			Rect temp= new Rect(_x	* factor.x	- _size * factor.x / 2,
+		Vector2 factor = CalculateFactor();
+		return new Rect(_x	* factor.x	- _size * factor.x / 2,
 						_y	* factor.x	- _size * factor.x / 2,
 						_size * factor.x,
 						_size * factor.x);
-		return temp;
 	}
 	/// <summary>
 	/// Like the overload above, but everything uses the height factor. The bool is never read.
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _size,bool useY)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 		return new Rect(_x * factor.y	- _size * factor.y / 2,
 						_y * factor.y	- _size * factor.y / 2,
 						_size * factor.y,
@@ -44,7 +43,7 @@ public class CalOnGUI : MonoBehaviour {
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY , bool nonCenter)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 		return new Rect(_x * factor.x ,
 						_y * factor.y	- _sizeY * factor.x / 2,
 						_sizeX * factor.x,
@@ -52,7 +51,7 @@ public class CalOnGUI : MonoBehaviour {
 	}
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 		return new Rect(_x * factor.x - _sizeX * factor.x / 2,
 						_y * factor.y	- _sizeY * factor.x / 2,
 						_sizeX * factor.x,
@@ -60,7 +59,7 @@ public class CalOnGUI : MonoBehaviour {
 	}
 	public Rect SetGUI_Left(float _x,float _y,float _sizeX,float _sizeY)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 		return new Rect(_x * factor.x,
 						_y * factor.y	- _sizeY * factor.x / 2,
 						_sizeX * factor.x,
@@ -72,7 +71,7 @@ public class CalOnGUI : MonoBehaviour {
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY, bool nonCenter,bool extra)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 			return new Rect(_x * factor.x - _sizeX * factor.x / 2,
 						_y * factor.y	- _sizeY * factor.y / 2,
 						_sizeX * factor.y,
@@ -80,7 +79,7 @@ public class CalOnGUI : MonoBehaviour {
 	}
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY, bool nonCenter,bool extra,bool Center)
 	{
-			Vector2 factor = SetFactor();
+			Vector2 factor = CalculateFactor();
 			return new Rect(_x * factor.x - _sizeX * factor.x / 2,
 						_y * factor.x	- _sizeY * factor.x / 2,
 						_sizeX * factor.x,
@@ -91,7 +90,7 @@ public class CalOnGUI : MonoBehaviour {
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY,float _screenX,float _screenY)
 	{
-		Vector2 factor = SetFactor(_screenX,_screenY);
+		Vector2 factor = CalculateFactor(_screenX,_screenY);
 		return new Rect(_x * factor.x - _sizeX * factor.x / 2,
 						_y * factor.y	- _sizeY * factor.y / 2,
 						_sizeX * factor.x,
@@ -102,7 +101,7 @@ public class CalOnGUI : MonoBehaviour {
 	/// </summary>
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY,float _screenX,float _screenY, bool nonCenter)
 	{
-		Vector2 factor = SetFactor(_screenX,_screenY);
+		Vector2 factor = CalculateFactor(_screenX,_screenY);
 		return new Rect(_x * factor.y,
 						_y * factor.y,
 						_sizeX * factor.y,
@@ -110,27 +109,20 @@ public class CalOnGUI : MonoBehaviour {
 	}
 	public Rect SetGUI(float _x,float _y,float _sizeX,float _sizeY,float _screenX,float _screenY, bool nonCenter ,bool center)
 	{
-		Vector2 factor = SetFactor(_screenX,_screenY);
+		Vector2 factor = CalculateFactor(_screenX,_screenY);
 		return new Rect(_x * factor.x,
 						_y * factor.x - _sizeY * factor.x / 2,
 						_sizeX * factor.x,
 						_sizeY * factor.x);
 	}
 	
-	Vector2 SetFactor(float _screenX,float _screenY)
+	Vector2 CalculateFactor(float _screenX,float _screenY)
     {
-        Vector2 temp = Vector2.zero;
-      	
-		temp.x = _screenX / 2048f;
-		temp.y = _screenY / 1536f;
-        return temp;
+		return new Vector2(_screenX / 2048f, _screenY / 1536f);
     }
-	Vector2 SetFactor()
+	Vector2 CalculateFactor()
     {
-        Vector2 temp = Vector2.zero;
-		temp.x = Screen.width / 2048f;
-		temp.y = Screen.height / 1536f;
-        return temp;
+		return new Vector2(Screen.width / 2048f, Screen.height / 1536f);
     }
 	public Vector2 GetFactor()
 	{
