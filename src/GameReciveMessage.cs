@@ -19,25 +19,25 @@ public class GameReciveMessage : ReciveAndroidMessage {
 				}
 			}
 			else if(GameData.LoadRound()==5){
-				if(PropManager.instance.getPropByPosition(0).getLevel()<10){
+				if(PropManager.instance.getPropByPosition(0).getLevel()<Prop.MAX_LEVEL){
 					GamePay.getInstance().Pay(""+GamePay.PAYID_7);
 				}else{
 					GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 				}
 			}else if(GameData.LoadRound()==8){
-				if(PropManager.instance.getPropByPosition(3).getLevel()<10){
+				if(PropManager.instance.getPropByPosition(3).getLevel()<Prop.MAX_LEVEL){
 					GamePay.getInstance().Pay(""+GamePay.PAYID_8);
 				}else{
 					GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 				}
 			}else if(GameData.LoadRound()==11){
-				if(PropManager.instance.getPropByPosition(1).getLevel()<10){
+				if(PropManager.instance.getPropByPosition(1).getLevel()<Prop.MAX_LEVEL){
 					GamePay.getInstance().Pay(""+GamePay.PAYID_9);
 				}else{
 					GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 				}
 			}else if(GameData.LoadRound()==14){
-				if(PropManager.instance.getPropByPosition(2).getLevel()<10){
+				if(PropManager.instance.getPropByPosition(2).getLevel()<Prop.MAX_LEVEL){
 					GamePay.getInstance().Pay(""+GamePay.PAYID_10);
 				}else{
 					GameGuiControl.instance.changeLayerState(LayerState.GameResult);
@@ -76,19 +76,19 @@ public class GameReciveMessage : ReciveAndroidMessage {
 			GameAttribute.gameAttribute.Revive();
 		}else if(newPayId == GamePay.PAYID_7){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemJump).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemJump).setLevel (Prop.MAX_LEVEL);
 			GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 		}else if(newPayId == GamePay.PAYID_8){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemSprint).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemSprint).setLevel (Prop.MAX_LEVEL);
 			GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 		}else if(newPayId == GamePay.PAYID_9){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemMagnet).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemMagnet).setLevel (Prop.MAX_LEVEL);
 			GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 		}else if(newPayId == GamePay.PAYID_10){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemMultiply).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemMultiply).setLevel (Prop.MAX_LEVEL);
 			GameGuiControl.instance.changeLayerState(LayerState.GameResult);
 		}else if(newPayId == GamePay.PAYID_12){
 			GameData.SavePaymoney (1000);

@@ -151,7 +151,7 @@ public class PropUpdate : MonoBehaviour {
 			}
 			
 			// Level 10 is the cap: from there on the row shows no button and no price.
-			if(PropManager.instance.getPropByPosition(i).getLevel()<10){
+			if(PropManager.instance.getPropByPosition(i).getLevel()<Prop.MAX_LEVEL){
 				
 				GUI.DrawTexture(new Rect(
 					bannerBg.x+338f*GUI_Calculate.getFactorValue(),

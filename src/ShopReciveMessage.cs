@@ -30,16 +30,16 @@ public class ShopReciveMessage : ReciveAndroidMessage {
 			Application.LoadLevel("GamePlay");
 		}else if(int.Parse(payId) == GamePay.PAYID_7){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemJump).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemJump).setLevel (Prop.MAX_LEVEL);
 		}else if(int.Parse(payId) == GamePay.PAYID_8){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemSprint).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemSprint).setLevel (Prop.MAX_LEVEL);
 		}else if(int.Parse(payId) == GamePay.PAYID_9){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemMagnet).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemMagnet).setLevel (Prop.MAX_LEVEL);
 		}else if(int.Parse(payId) == GamePay.PAYID_10){
 			GameData.SavePaymoney (1000);
-			PropManager.instance.getProp (TypeItem.ItemMultiply).setLevel (10);
+			PropManager.instance.getProp (TypeItem.ItemMultiply).setLevel (Prop.MAX_LEVEL);
 		}
 	}
 }
