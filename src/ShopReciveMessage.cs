@@ -26,7 +26,7 @@ public class ShopReciveMessage : ReciveAndroidMessage {
 			GameData.SaveCoin (GameData.LoadCoin() + 4000);
 		}else if(int.Parse(payId) == GamePay.PAYID_11){
 			GameData.SavePaymoney (1000);
-			int index = shopCharacter.getNewPlayer();
+			shopCharacter.getNewPlayer();
 			Application.LoadLevel("GamePlay");
 		}else if(int.Parse(payId) == GamePay.PAYID_7){
 			GameData.SavePaymoney (1000);

@@ -24,9 +24,9 @@ public class SoundPlayManager : MonoBehaviour
         if (instance == null || instance == this)
         {
             instance = this;
-            audioMgr = GetComponent(typeof (AudioSource)) as AudioSource;
+            audioMgr = GetComponent<AudioSource>();
             // A missing key defaults to 1, so sound is on at first launch.
-            instance.setAllowPlay(PlayerPrefs.GetInt(STORE_MAP_KEY, 1) == 0 ? false : true);
+            instance.setAllowPlay(PlayerPrefs.GetInt(STORE_MAP_KEY, 1) != 0);
             DontDestroyOnLoad(gameObject);
         }
         else
