@@ -83,6 +83,9 @@ namespace UnityEngine
 						component.send(message, null);
 					}
 				}
+				if (message == "OnGUI") {
+					GUI.click = null;
+				}
 			}
 			scene.RemoveAll(gameObject => gameObject.destroyed);
 			if (levelToLoad != null) {
