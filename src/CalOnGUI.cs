@@ -122,7 +122,7 @@ public class CalOnGUI : MonoBehaviour {
     }
 	Vector2 CalculateFactor()
     {
-		return new Vector2(Screen.width / 2048f, Screen.height / 1536f);
+		return CalculateFactor(Screen.width, Screen.height);
     }
 	public Vector2 GetFactor()
 	{
