@@ -3,8 +3,8 @@ using UnityEngine;
 public class CalculateAngle : MonoBehaviour {
 
 	/// <summary>
-	/// Angle of the line between the two points against the horizontal, in degrees between -90 and 90.
-	/// Left and right give the same result.
+	/// Angle of the line between the two points against the horizontal, in degrees between -90 and
+	/// 90. Left and right give the same result.
 	/// </summary>
 	public static float GetAngle(Vector3 from,Vector3 to)
 	{
